@@ -39,7 +39,7 @@ namespace Belnolia.Tests
 		public void EncryptPasswordBindsToTheOverloadOfItsArguments()
 		{
 			ILoginProvider provider = DispatchProxy.Create<ILoginProvider, Recorder>();
-			Recorder recorder = (Recorder)(object)provider;
+			Recorder recorder = (Recorder)provider;
 			provider.EncryptPassword("secret");
 			Assert.Equal(typeof(byte[]), recorder.Called.GetParameters()[1].ParameterType);
 			provider.EncryptPassword("secret", "user");
